@@ -46,6 +46,7 @@ public class Transform
 public class GameObject
 {
 	public Transform transform = new();
+	// Starts inactive, so a scene sets fields before OnEnable.
 	public bool activeSelf;
 	internal List<MonoBehaviour> components = new();
 
@@ -55,7 +56,6 @@ public class GameObject
 		return (T)components[^1];
 	}
 
-	// Starts inactive, so a scene sets fields before OnEnable.
 	public void SetActive(bool value)
 	{
 		activeSelf = value;
